@@ -1066,7 +1066,11 @@ namespace mDLCheck
                 ms.Write(inputBuffer, 0, inputBuffer.Length);
                 ms.Seek(0, SeekOrigin.Begin);
 
-                return new Bitmap(ms);
+                Bitmap bitmap = new Bitmap(ms);
+                // Mono's GDI+ takes bytes that it can't decode and fails only when the image is
+                // first used, so the size is read here to reach the conversion below.
+                Size size = bitmap.Size;
+                return bitmap;
             }
             catch (Exception ex)
             {

@@ -1,13 +1,16 @@
 // Stand-in for the document reader's SDK: the reader's own thread, which calls the program's callbacks.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace MMM.Readers.FullPage
 {
     /// <summary>
     /// Looks at the reader's folder a few times a second. reader.txt appearing or changing means the
-    /// reader was (re)connected: InitOk, then mDLReadyForNFCEngagement.
+    /// reader was (re)connected: InitOk, then mDLReadyForNFCEngagement. Each *.mdl or *.codeline
+    /// file that is new or changed since the last look is one holder presented, read once.
     /// </summary>
     internal class Device
     {
@@ -39,6 +42,7 @@ namespace MMM.Readers.FullPage
         {
             string readerFile = Path.Combine(folder ?? String.Empty, "reader.txt");
             string readerText = null;
+            Dictionary<string, string> holders = Holders();
             try
             {
                 do
@@ -50,6 +54,14 @@ namespace MMM.Readers.FullPage
                         eventCallback(EventCode.InitOk);
                         eventCallback(EventCode.mDLReadyForNFCEngagement);
                     }
+                    Dictionary<string, string> looked = holders;
+                    holders = Holders();
+                    foreach (KeyValuePair<string, string> holder in holders)
+                    {
+                        string before;
+                        if (!looked.TryGetValue(holder.Key, out before) || before != holder.Value)
+                            Present(holder.Key);
+                    }
                 }
                 while (!stop.WaitOne(250));
             }
@@ -57,6 +69,38 @@ namespace MMM.Readers.FullPage
             {
                 // The program's window is gone: the reader has nobody to report to.
             }
+        }
+
+        Dictionary<string, string> Holders()
+        {
+            Dictionary<string, string> holders = new Dictionary<string, string>();
+            if (!Directory.Exists(folder))
+                return holders;
+            foreach (string path in Directory.GetFiles(folder).Where(path => path.EndsWith(".mdl") || path.EndsWith(".codeline")).OrderBy(path => path))
+            {
+                string text = ReadText(path);
+                if (text != null)
+                    holders[path] = text;
+            }
+            return holders;
+        }
+
+        /// <summary>
+        /// A file that can't be read is not presented: the error callback gets its message instead.
+        /// </summary>
+        void Present(string path)
+        {
+            HolderFile holder;
+            try
+            {
+                holder = new HolderFile(path);
+            }
+            catch (Exception e) when (e is FormatException || e is IOException)
+            {
+                errorCallback(ErrorCode.ERROR_INVALID_DATA, e.Message);
+                return;
+            }
+            holder.Present(dataCallback, eventCallback, Reader.CurrentSettings);
         }
 
         static string ReadText(string path)

@@ -77,6 +77,27 @@ namespace mDLCheck.Tests
             }
         }
 
+        /// <summary>
+        /// Puts a holder file in front of the reader, with the files from data/ that it names, and
+        /// waits until the read has ended with its signal.
+        /// </summary>
+        public void Present(string name, string text, params string[] dataFiles)
+        {
+            foreach (string file in dataFiles)
+                File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", file), PathOf(file), true);
+            int signals = Signals();
+            string written = PathOf(name + ".tmp");
+            File.WriteAllText(written, text);
+            File.Copy(written, PathOf(name), true);
+            File.Delete(written);
+            PumpUntil(() => Signals() > signals);
+        }
+
+        int Signals()
+        {
+            return Log().Count(line => line == "SignalEventEx Success" || line == "SignalEventEx ScanComplete");
+        }
+
         public string[] Log()
         {
             string log = PathOf("reader.log");
