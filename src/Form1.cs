@@ -30,6 +30,7 @@ namespace mDLCheck
         private void Form1_Load(object sender, EventArgs e)
         {
             InitData();
+            timerDisplayTimeout.Interval = Properties.Settings.Default.DisplayTimeout * 1000;
             timer1.Start();
         }
 
@@ -325,8 +326,8 @@ namespace mDLCheck
                             listViewData.Items[31 + rowOffset].SubItems[2].Text = GetMDLElementStatusString(mDLDataStatus.AgeOverNNValue1ResultStatus, mDLDataStatus.AgeOverNNValue1ResultErrorCode);
                             listViewData.Items[32 + rowOffset].SubItems[2].Text = GetMDLElementStatusString(mDLDataStatus.AgeOverNNValue2ResultStatus, mDLDataStatus.AgeOverNNValue2ResultErrorCode);
                             // Biometric template rows are appended after the fixed rows, one per
-                            // reported template status. They are removed only when InitData
-                            // rebuilds the list.
+                            // reported template status. ClearData removes them at the next read or
+                            // timeout.
                             for (int i = 0; i < mDLDataStatus.BiometricTemplatesStatusCount; i++)
                             {
                                ListViewItem temp =  listViewData.Items.Add(new ListViewItem(new[] {
@@ -683,8 +684,8 @@ namespace mDLCheck
         /// 
         void ClearData()
         {
-            // Resets values in place and keeps the rows, so the fixed indexes used in DataCallback
-            // stay valid.
+            // Resets values in place and keeps the rows that InitData built, so the fixed indexes
+            // used in DataCallback stay valid. The biometric template rows after them are removed.
             foundMDLData = false;
             foundQRCode = false;
             labelOver21.Text = "";
@@ -696,6 +697,9 @@ namespace mDLCheck
             pictureBoxPhoto.Image = Properties.Resources.photo;
             pictureBoxSignature.Image = Properties.Resources.photo;
             listViewDrivingPriviliges.Items.Clear();
+            int builtRows = Properties.Settings.Default.AuthEnabled ? 40 : 33;
+            while (listViewData.Items.Count > builtRows)
+                listViewData.Items.RemoveAt(builtRows);
 
             int row = 0;
             foreach (ListViewItem item in listViewData.Items)
@@ -1108,6 +1112,8 @@ namespace mDLCheck
            {
               // Stops any pending clear before the rows are rebuilt.
               timerDisplayTimeout.Stop();
+              // The screen changed its own copy of the settings: take the reader's again.
+              Reader.GetSettings(out settings);
               // DisplayTimeout is in seconds, so a setting of 20 gives 20000 ms, the designer's
               // default.
               timerDisplayTimeout.Interval = mDLCheck.Properties.Settings.Default.DisplayTimeout * 1000;

@@ -265,11 +265,16 @@ namespace mDLCheck
                 readerSettings.puRFIDSettings.puRFProcessSettings.puRFApplicationMode |= (int)MMM.Readers.RFApplicationMode.RFAM_READ_MDL;
                 readerSettings.puDataToSend.rfid.puMDL = (int)MMM.Readers.RFDocumentOptions.RFIDDocOption_Tag;
             }
-            else if (!transferNFC)
+            else
             {
-                readerSettings.puDataToSend.send &= ~(int)MMM.Readers.SendTypes.ST_PROCESS_RF;
-                readerSettings.puRFIDSettings.puRFProcessSettings.puRFApplicationMode &= ~(int)MMM.Readers.RFApplicationMode.RFAM_READ_MDL;
-                readerSettings.puDataToSend.rfid.puMDL = (int)MMM.Readers.RFDocumentOptions.RFIDDocOption_None;
+                readerSettings.puRFIDSettings.puMDLSettings.puNFCEngagementEnabled = false;
+                // With NFC transfer still on, the shared RF bits are left in place.
+                if (!transferNFC)
+                {
+                    readerSettings.puDataToSend.send &= ~(int)MMM.Readers.SendTypes.ST_PROCESS_RF;
+                    readerSettings.puRFIDSettings.puRFProcessSettings.puRFApplicationMode &= ~(int)MMM.Readers.RFApplicationMode.RFAM_READ_MDL;
+                    readerSettings.puDataToSend.rfid.puMDL = (int)MMM.Readers.RFDocumentOptions.RFIDDocOption_None;
+                }
             }
 
             if (transferBLE)

@@ -127,5 +127,29 @@ namespace mDLCheck.Tests
                 Assert.Equal("", reader.Get<Label>("labelOver21").Text);
             }
         }
+    
+        [Fact]
+        public void SecondReadLeavesOneSetOfTemplateRows()
+        {
+            using (var reader = new ReaderFolder())
+            {
+                reader.Start();
+                reader.Present("jane.mdl", Holder, "photo.jpg", "signature.png", "face.bin");
+                reader.Present("jane.mdl", Holder.Replace("Jane", "Janet"));
+                Assert.Equal(41, reader.Get<ListView>("listViewData").Items.Count);
+            }
+        }
+
+        [Fact]
+        public void SavedDisplayTimeoutClearsTheDisplayFromAFreshStart()
+        {
+            using (var reader = new ReaderFolder())
+            {
+                Properties.Settings.Default.DisplayTimeout = 1;
+                reader.Start();
+                reader.Present("jane.mdl", Holder, "photo.jpg", "signature.png", "face.bin");
+                ReaderFolder.PumpUntil(() => reader.Get<Label>("labelNameValue").Text == "", 5000);
+            }
+        }
     }
 }

@@ -35,14 +35,14 @@ namespace mDLCheck.Tests
         }
 
         /// <summary>
-        /// Starts Form1 as the program does and waits for its status line to settle.
+        /// Starts Form1 as the program does and waits for its status line, and with a reader for
+        /// InitOk and mDLReadyForNFCEngagement to be handled.
         /// </summary>
-        public Form1 Start(string status = "Waiting for mDL...")
+        public void Start(string status = "Waiting for mDL...")
         {
             Form = new Form1();
             Form.Show();
-            PumpUntil(() => Get<Label>("labelStatus").Text == status);
-            return Form;
+            PumpUntil(() => Get<Label>("labelStatus").Text == status && (!File.Exists(PathOf("reader.txt")) || Log().Contains("EnablePlugin QRCODE True")));
         }
 
         public T Get<T>(string field, object owner = null)

@@ -45,7 +45,6 @@ namespace mDLCheck.Tests
                 Properties.Settings.Default.CheckAgeOver21 = false;
                 Properties.Settings.Default.VerifySigner = false;
                 reader.Start();
-                ReaderFolder.PumpUntil(() => reader.Log().Contains("EnablePlugin QRCODE True"));
                 string sent = reader.LastSettings();
                 Assert.Contains(" flap=" + (int)CameraApplicationFlap.CAF_DOCDETECT_MODE_SOFTWARE + " ", sent);
                 Assert.Contains(" puRequestSex=" + eDV_mDLRequestOption.DV_mDLRequestOption_DoNotRetain + " ", sent);
@@ -82,7 +81,6 @@ namespace mDLCheck.Tests
             using (var reader = new ReaderFolder())
             {
                 reader.Start();
-                ReaderFolder.PumpUntil(() => reader.Log().Contains("EnablePlugin QRCODE True"));
                 int lines = reader.Log().Length;
                 reader.InSettingsScreen(screen =>
                 {
@@ -136,6 +134,44 @@ namespace mDLCheck.Tests
             Assert.Equal(0, settings.puRFIDSettings.puRFProcessSettings.puRFApplicationMode & (int)RFApplicationMode.RFAM_READ_MDL);
             Assert.Equal((int)RFDocumentOptions.RFIDDocOption_None, settings.puDataToSend.rfid.puMDL);
             Assert.Equal((int)RFDarkObjects.RFDarkObjects_None, settings.puDataToSend.rfDarkObjects);
+        }
+    
+        [Fact]
+        public void NfcEngagementOffStopsAnNfcEngagedHolder()
+        {
+            using (var reader = new ReaderFolder())
+            {
+                reader.Start();
+                reader.InSettingsScreen(screen =>
+                {
+                    ReaderFolder.Click(screen, "pbEngageNFC_Click");
+                    ReaderFolder.Click(screen, "pictureBoxOK_Click");
+                });
+                reader.Present("nfc.mdl", "Engagement=NFC\nTransfer=NFC\nFamilyName=Doe\n");
+                Assert.Equal("No mDL Data", reader.Get<Label>("labelStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void SecondSettingsScreenKeepsTheFirstOnesChanges()
+        {
+            using (var reader = new ReaderFolder())
+            {
+                reader.Start();
+                reader.InSettingsScreen(screen =>
+                {
+                    ReaderFolder.Click(screen, "pbRequestAllData_Click");
+                    ReaderFolder.Click(screen, "pictureBoxOK_Click");
+                });
+                reader.InSettingsScreen(screen =>
+                {
+                    ReaderFolder.Click(screen, "pbCheckOver21_Click");
+                    ReaderFolder.Click(screen, "pictureBoxOK_Click");
+                });
+                string sent = reader.LastSettings();
+                Assert.Contains(" puRequestSex=" + eDV_mDLRequestOption.DV_mDLRequestOption_DoNotRetain + " ", sent);
+                Assert.Contains(" puAgeOverNNValue1=-1 ", sent);
+            }
         }
     }
 }
