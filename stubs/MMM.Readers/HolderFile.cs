@@ -22,7 +22,7 @@ namespace MMM.Readers.FullPage
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         readonly List<eDV_mDLDrivingPrivilege> privileges = new List<eDV_mDLDrivingPrivilege>();
         readonly List<eDV_mDLBiometricTemplate> templates = new List<eDV_mDLBiometricTemplate>();
-        object checks = new eDV_mDLDataAuthenticationStatus();
+        readonly object checks = new eDV_mDLDataAuthenticationStatus();
 
         public HolderFile(string path)
         {
