@@ -635,6 +635,8 @@ namespace mDLCheck
             }
             catch(Exception ex)
             {
+                MessageBox.Show(ex.ToString(), "Error",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
