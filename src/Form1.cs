@@ -57,7 +57,7 @@ namespace mDLCheck
         /// Empty until the first mDLReadyForNFCEngagement event. Afterwards it holds the reader
         /// part number used to detect a change of reader.
         /// </summary>
-        string readerFirmwareVersion = String.Empty;
+        string readerPartNumber = String.Empty;
 
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -522,26 +522,26 @@ namespace mDLCheck
                               // puLCBPartNum is a fixed-size char array padded with '\0'. Cutting
                               // at the first '\0' turns { 'X', '1', '\0', '\0' } into "X1", so the
                               // comparison below is not upset by padding.
-                              string readerVersion = new string(hwConfig.puLCBPartNum);
-                              int charIndex = readerVersion.IndexOf('\0');
+                              string partNumber = new string(hwConfig.puLCBPartNum);
+                              int charIndex = partNumber.IndexOf('\0');
                               if (charIndex >= 0)
-                                 readerVersion = readerVersion.Substring(0, charIndex);
+                                 partNumber = partNumber.Substring(0, charIndex);
 
                               // The first ready event records the part number. A later ready event
                               // with a different part number, compared ignoring case, means the
                               // reader was swapped while the application was running.
-                              if (String.IsNullOrEmpty(readerFirmwareVersion))
+                              if (String.IsNullOrEmpty(readerPartNumber))
                               {
-                                 readerFirmwareVersion = readerVersion;
+                                 readerPartNumber = partNumber;
                               }
                               else
                               {
-                                 if (!String.Equals(readerFirmwareVersion, readerVersion, StringComparison.InvariantCultureIgnoreCase))
+                                 if (!String.Equals(readerPartNumber, partNumber, StringComparison.InvariantCultureIgnoreCase))
                                  {
                                     // Set before the message box, so error callbacks and the
                                     // startup timer cannot overwrite the closing status.
                                     statusDisplayOverride = true;
-                                    MessageBox.Show("Reader Type Changed Detected! Restart Application! Previous: " + readerFirmwareVersion + " Current: " + readerVersion + " ", "Error",
+                                    MessageBox.Show("Reader Type Changed Detected! Restart Application! Previous: " + readerPartNumber + " Current: " + partNumber + " ", "Error",
                                            MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     labelStatus.Text = "Closing Application...";
                                     Application.DoEvents();
@@ -551,8 +551,8 @@ namespace mDLCheck
                                     // while the application is closing.
                                     break;
                                  }
-                                 else // But may not have been an SDK restart, so store the reader version 
-                                    readerFirmwareVersion = readerVersion;
+                                 else // But may not have been an SDK restart, so store the part number 
+                                    readerPartNumber = partNumber;
                               }
 
                               string mDLFWVersion = new string(hwConfig.puMdlFirmware);
