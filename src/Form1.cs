@@ -989,9 +989,9 @@ namespace mDLCheck
         /// <summary>
         /// Values not listed here show as "Unknown".
         /// </summary>
-        string GetMDLCertCheckStatusString (eDV_CertCheckStatus mDLElementStatus)
+        string GetMDLCertCheckStatusString (eDV_CertCheckStatus certCheckStatus)
         {
-            switch (mDLElementStatus)
+            switch (certCheckStatus)
             {
                case eDV_CertCheckStatus.eDV_CertCheck_NotPerformed:
                     return "Not Performed";
@@ -1012,9 +1012,9 @@ namespace mDLCheck
         /// <summary>
         /// Values not listed here show as "Unknown".
         /// </summary>
-        string GetMDLAuthStatusString (eDV_mDLAuthStatus mDLElementStatus)
+        string GetMDLAuthStatusString (eDV_mDLAuthStatus authStatus)
         {
-            switch (mDLElementStatus)
+            switch (authStatus)
             {
                case eDV_mDLAuthStatus.eDV_mDLAuthStatus_Failed:
                     return "Failed";
