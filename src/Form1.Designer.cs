@@ -47,7 +47,7 @@ namespace mDLCheck
            this.labelAllData = new System.Windows.Forms.Label();
            this.labelDrivingPriviliges = new System.Windows.Forms.Label();
            this.listViewDrivingPriviliges = new System.Windows.Forms.ListView();
-           this.cpDPCategory = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
+           this.chDPCategory = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
            this.chDPIssue = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
            this.chDPExpiry = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
            this.chCodes = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
@@ -57,7 +57,7 @@ namespace mDLCheck
            this.pictureBoxSignature = new System.Windows.Forms.PictureBox();
            this.labelDocNumberValue = new System.Windows.Forms.Label();
            this.labelExpDateValue = new System.Windows.Forms.Label();
-           this.labelIssueDataValue = new System.Windows.Forms.Label();
+           this.labelIssueDateValue = new System.Windows.Forms.Label();
            this.labelBirthDateValue = new System.Windows.Forms.Label();
            this.labelDocNumber = new System.Windows.Forms.Label();
            this.labelExpDate = new System.Windows.Forms.Label();
@@ -133,7 +133,7 @@ namespace mDLCheck
            this.splitContainer1.Panel2.Controls.Add(this.pictureBoxSignature);
            this.splitContainer1.Panel2.Controls.Add(this.labelDocNumberValue);
            this.splitContainer1.Panel2.Controls.Add(this.labelExpDateValue);
-           this.splitContainer1.Panel2.Controls.Add(this.labelIssueDataValue);
+           this.splitContainer1.Panel2.Controls.Add(this.labelIssueDateValue);
            this.splitContainer1.Panel2.Controls.Add(this.labelBirthDateValue);
            this.splitContainer1.Panel2.Controls.Add(this.labelDocNumber);
            this.splitContainer1.Panel2.Controls.Add(this.labelExpDate);
@@ -218,7 +218,7 @@ namespace mDLCheck
            this.listViewDrivingPriviliges.BackgroundImageTiled = true;
            this.listViewDrivingPriviliges.BorderStyle = System.Windows.Forms.BorderStyle.None;
            this.listViewDrivingPriviliges.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.cpDPCategory,
+            this.chDPCategory,
             this.chDPIssue,
             this.chDPExpiry,
             this.chCodes});
@@ -236,10 +236,10 @@ namespace mDLCheck
            this.listViewDrivingPriviliges.View = System.Windows.Forms.View.Details;
            this.listViewDrivingPriviliges.SelectedIndexChanged += new System.EventHandler(this.listViewDrivingPriviliges_SelectedIndexChanged);
            // 
-           // cpDPCategory
+           // chDPCategory
            // 
-           this.cpDPCategory.Text = "Category";
-           this.cpDPCategory.Width = 100;
+           this.chDPCategory.Text = "Category";
+           this.chDPCategory.Width = 100;
            // 
            // chDPIssue
            // 
@@ -328,17 +328,17 @@ namespace mDLCheck
            this.labelExpDateValue.TabIndex = 13;
            this.labelExpDateValue.Text = "01-01-2033";
            // 
-           // labelIssueDataValue
+           // labelIssueDateValue
            // 
-           this.labelIssueDataValue.AutoSize = true;
-           this.labelIssueDataValue.BackColor = System.Drawing.Color.Transparent;
-           this.labelIssueDataValue.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-           this.labelIssueDataValue.ForeColor = System.Drawing.SystemColors.HighlightText;
-           this.labelIssueDataValue.Location = new System.Drawing.Point(337, 96);
-           this.labelIssueDataValue.Name = "labelIssueDataValue";
-           this.labelIssueDataValue.Size = new System.Drawing.Size(91, 19);
-           this.labelIssueDataValue.TabIndex = 12;
-           this.labelIssueDataValue.Text = "01-01-2023";
+           this.labelIssueDateValue.AutoSize = true;
+           this.labelIssueDateValue.BackColor = System.Drawing.Color.Transparent;
+           this.labelIssueDateValue.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+           this.labelIssueDateValue.ForeColor = System.Drawing.SystemColors.HighlightText;
+           this.labelIssueDateValue.Location = new System.Drawing.Point(337, 96);
+           this.labelIssueDateValue.Name = "labelIssueDateValue";
+           this.labelIssueDateValue.Size = new System.Drawing.Size(91, 19);
+           this.labelIssueDateValue.TabIndex = 12;
+           this.labelIssueDateValue.Text = "01-01-2023";
            // 
            // labelBirthDateValue
            // 
@@ -525,7 +525,7 @@ namespace mDLCheck
         private System.Windows.Forms.Label labelBirthDate;
         private System.Windows.Forms.Label labelDocNumberValue;
         private System.Windows.Forms.Label labelExpDateValue;
-        private System.Windows.Forms.Label labelIssueDataValue;
+        private System.Windows.Forms.Label labelIssueDateValue;
         private System.Windows.Forms.Label labelBirthDateValue;
         private System.Windows.Forms.ColumnHeader chName;
         private System.Windows.Forms.ColumnHeader chValue;
@@ -536,7 +536,7 @@ namespace mDLCheck
         private System.Windows.Forms.Label labelPhoto;
         private System.Windows.Forms.PictureBox pictureBoxSettings;
         private System.Windows.Forms.ListView listViewDrivingPriviliges;
-        private System.Windows.Forms.ColumnHeader cpDPCategory;
+        private System.Windows.Forms.ColumnHeader chDPCategory;
         private System.Windows.Forms.ColumnHeader chDPIssue;
         private System.Windows.Forms.ColumnHeader chDPExpiry;
         private System.Windows.Forms.Label labelAllData;

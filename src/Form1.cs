@@ -196,7 +196,7 @@ namespace mDLCheck
                               labelNameValue.Text = sName;
                               labelDocNumberValue.Text = mDLData.DocumentNumber;
                               labelBirthDateValue.Text = mDLData.BirthDate;
-                              labelIssueDataValue.Text = mDLData.IssueDate;
+                              labelIssueDateValue.Text = mDLData.IssueDate;
                               labelExpDateValue.Text = mDLData.ExpiryDate;
                               // A zero length leaves the placeholder image set by ClearData.
                               if( mDLData.PhotoLen > 0)
@@ -694,7 +694,7 @@ namespace mDLCheck
             labelDocNumberValue.Text = "";
             labelNameValue.Text = "";
             labelBirthDateValue.Text = "";
-            labelIssueDataValue.Text = "";
+            labelIssueDateValue.Text = "";
             labelExpDateValue.Text = "";
             pictureBoxPhoto.Image = Properties.Resources.photo;
             pictureBoxSignature.Image = Properties.Resources.photo;
@@ -736,7 +736,7 @@ namespace mDLCheck
            labelDocNumberValue.Text = "";
            labelNameValue.Text = "";
            labelBirthDateValue.Text = "";
-           labelIssueDataValue.Text = "";
+           labelIssueDateValue.Text = "";
            labelExpDateValue.Text = "";
            pictureBoxPhoto.Image = Properties.Resources.photo;
            pictureBoxSignature.Image = Properties.Resources.photo;
