@@ -433,17 +433,16 @@ namespace mDLCheck
                               settings.puDocProcessingSettings.puEnableBarcodeScan = 1;
                               settings.puDocProcessingSettings.puBarcodeScanAssumeDarkObject = 1;
 
-                              // 0x0028 is binary 101000, so this clears bits 3 and 5 together.
-                              // Exactly one of the two is then set again below, depending on
-                              // DocDetectFirmware.
-                              settings.puCameraSettings.flap &= ~0x0028;  // Clear Bits 3 and 5 from Flap fields 
+                              // Both detect mode bits are cleared. Exactly one of the two is then
+                              // set again below, depending on DocDetectFirmware.
+                              settings.puCameraSettings.flap &= ~(int)(CameraApplicationFlap.CAF_DOCDETECT_MODE_SOFTWARE | CameraApplicationFlap.CAF_DOCDETECT_MODE_FIRMWARE);  // Clear Bits 3 and 5 from Flap fields 
                               if (mDLCheck.Properties.Settings.Default.DocDetectFirmware)
                               {
-                                 settings.puCameraSettings.flap |= (1 << 5);  // Set Bit 5 on Flap fields for DocDetect module. 
+                                 settings.puCameraSettings.flap |= (int)CameraApplicationFlap.CAF_DOCDETECT_MODE_FIRMWARE;  // Set Bit 5 on Flap fields for DocDetect module. 
                               }
                               else
                               {
-                                 settings.puCameraSettings.flap |= (1 << 3);	 // Set Bit 3 to disable the Flap Image for reduced processing. 
+                                 settings.puCameraSettings.flap |= (int)CameraApplicationFlap.CAF_DOCDETECT_MODE_SOFTWARE;	 // Set Bit 3 to disable the Flap Image for reduced processing. 
                               }
 
                               // Enable sending document photo over
