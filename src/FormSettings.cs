@@ -41,7 +41,7 @@ namespace mDLCheck
 
             // NumericUpDown throws ArgumentOutOfRangeException when Value falls outside Minimum
             // and Maximum (1 to 60). A stored timeout outside that range therefore fails here.
-            nudDataDisplayTimeout.Value = (decimal)mDLCheck.Properties.Settings.Default.DisplayTimeout;
+            nudDataDisplayTimeout.Value = mDLCheck.Properties.Settings.Default.DisplayTimeout;
 
             ToggleSlider(pbRequestAllData, mDLCheck.Properties.Settings.Default.RequestAllData);
             ToggleSlider(pbDocDetectFirmware, mDLCheck.Properties.Settings.Default.DocDetectFirmware);
