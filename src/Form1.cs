@@ -153,8 +153,7 @@ namespace mDLCheck
                                 foundMDLData = true;
                                 CodelineData oCodeline = (CodelineData)data;
 
-                                string sName = oCodeline.Surname + ", " + oCodeline.Forenames;
-                                labelNameValue.Text = sName;
+                                labelNameValue.Text = oCodeline.Surname + ", " + oCodeline.Forenames;
                                 // Day, month and year, each padded to at least two digits. 5 March
                                 // 1977 becomes "05-03-1977".
                                 labelBirthDateValue.Text = string.Format("{0:00}-{1:00}-{2:00}", oCodeline.DateOfBirth.Day, oCodeline.DateOfBirth.Month, oCodeline.DateOfBirth.Year);
@@ -165,10 +164,7 @@ namespace mDLCheck
                         case DataType.RFIDPortraitJPEG2000: // It's unlikely you'll ever see this value if reader RFID initialisation has Jpeg2000 ImageFormat set as 0
                             {
                                 foundMDLData = true;
-                                byte[] jpgArray;
-                                jpgArray = data as byte[];
-
-                                pictureBoxPhoto.Image = ConvertBitmap(jpgArray);
+                                pictureBoxPhoto.Image = ConvertBitmap(data as byte[]);
                                 break;
                             }
                         case DataType.mDLNFCEngagementQRCodeCaptured:
@@ -192,8 +188,7 @@ namespace mDLCheck
                               // reads its biometric templates to fill in their lengths.
                               mDLData = (eDV_mDLData)data;
 
-                              string sName = mDLData.FamilyName + ", " + mDLData.GivenName;
-                              labelNameValue.Text = sName;
+                              labelNameValue.Text = mDLData.FamilyName + ", " + mDLData.GivenName;
                               labelDocNumberValue.Text = mDLData.DocumentNumber;
                               labelBirthDateValue.Text = mDLData.BirthDate;
                               labelIssueDateValue.Text = mDLData.IssueDate;
